@@ -73,8 +73,8 @@ namespace DeviceSettings
         private static void IncludeAdditionalNugetLibraryStyles()
         {
             Avalonia.Application.Current?.Styles.AddRange([
-                new StyleInclude(null) { Source = new Uri("avares://Avalonia.Controls.DataGrid/Themes/Fluent.xaml") },
-                new StyleInclude(null) { Source = new Uri("avares://Avalonia.Controls.TreeDataGrid/Themes/Fluent.axaml") }
+                new StyleInclude((Uri?)null) { Source = new Uri("avares://Avalonia.Controls.DataGrid/Themes/Fluent.xaml") },
+                new StyleInclude((Uri?)null) { Source = new Uri("avares://Avalonia.Controls.TreeDataGrid/Themes/Fluent.axaml") }
             ]);
         }
 

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.BuildDeviceSaga
+{
+    public sealed class BuildDeviceOrchestratorFactory : IBuildDeviceOrchestratorFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.BuildDeviceSaga
+{
+    public interface IBuildDeviceOrchestratorFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.ChangeConfigurationSaga
+{
+    public sealed class ChangeConfigurationOrchestratorFactory : IChangeConfigurationOrchestratorFactory
+    {
+    }
+}

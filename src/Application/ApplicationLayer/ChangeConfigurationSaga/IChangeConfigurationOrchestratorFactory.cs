@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.ChangeConfigurationSaga
+{
+    public interface IChangeConfigurationOrchestratorFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.ChangeModeSaga
+{
+    public interface IChangeModeOrchestratorFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.ChangeParameterPropertySaga
+{
+    public sealed class ChangeParameterPropertyOrchestratorFactory : IChangeParameterPropertyOrchestratorFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.ChangeParameterPropertySaga
+{
+    public interface IChangeParameterPropertyOrchestratorFactory
+    {
+    }
+}

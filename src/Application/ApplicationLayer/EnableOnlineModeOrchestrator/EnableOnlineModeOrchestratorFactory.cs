@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.EnableOnlineModeOrchestrator
+{
+    public sealed class EnableOnlineModeOrchestratorFactory : IEnableOnlineModeOrchestratorFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.InitializeEditorSaga
+{
+    public interface IInitializeEditorOrchestratorFactory
+    {
+    }
+}

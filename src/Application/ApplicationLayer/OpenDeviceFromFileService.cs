@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer
+{
+    public sealed class OpenDeviceFromFileService : IOpenDeviceFromFileService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.RollbackDeviceChangesSaga
+{
+    public sealed class RollbackDeviceChangesOrchestratorFactory : IRollbackDeviceChangesOrchestratorFactory
+    {
+    }
+}

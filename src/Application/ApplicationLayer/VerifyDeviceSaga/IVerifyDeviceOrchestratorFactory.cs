@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.VerifyDeviceSaga
+{
+    public interface IVerifyDeviceOrchestratorFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.ApplicationLayer.VerifyDeviceSaga
+{
+    public sealed class VerifyDeviceOrchestratorFactory : IVerifyDeviceOrchestratorFactory
+    {
+    }
+}

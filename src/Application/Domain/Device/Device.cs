@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.Domain.Device
+{
+    public sealed class Device
+    {
+    }
+}

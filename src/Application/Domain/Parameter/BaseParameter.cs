@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.Domain.Parameter
+{
+    public abstract class BaseParameter
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application
+{
+    public interface ISaveDeviceService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Application.Messages.Serializer
+{
+    public interface ISerializerMessage
+    {
+    }
+}

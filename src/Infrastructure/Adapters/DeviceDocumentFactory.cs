@@ -1,0 +1,8 @@
+using EditorModule.Messages;
+
+namespace DeviceSettings.Infrastructure.Adapters
+{
+    public sealed class DeviceDocumentFactory : IDocumentFactoryV2
+    {
+    }
+}

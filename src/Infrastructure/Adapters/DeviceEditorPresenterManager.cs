@@ -1,0 +1,8 @@
+using AgentModel.Contract;
+
+namespace DeviceSettings.Infrastructure.Adapters
+{
+    public sealed class DeviceEditorPresenterManager : IAgent, IReplyAgent
+    {
+    }
+}

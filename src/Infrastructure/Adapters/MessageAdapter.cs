@@ -1,0 +1,8 @@
+using EditorModule.MessageSystem;
+
+namespace DeviceSettings.Infrastructure.Adapters
+{
+    public sealed class MessageAdapter : IMessageConsumer
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeviceSettings.Infrastructure.Adapters.Presenters
+{
+    public sealed class DevicePresenter
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using DeviceSettings.Application;
+
+namespace DeviceSettings.Infrastructure.Details
+{
+    public sealed class FileSystemService : IFileSystemService
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Avalonia.Controls;
+
+namespace DeviceSettings.Infrastructure.Details.Views
+{
+    public sealed class DeviceView : UserControl
+    {
+    }
+}
