@@ -58,7 +58,7 @@ namespace AgentModel.Implementations
             return new DomainHandlers();
         }
 
-        public static IEventStore StartEventStore(IAgent<Exception> errorHandler, IAgent<LogMessage> logAgent, int count)
+        public static IEventStore StartEventStore(IAgent<Exception> errorHandler, IAgent<LogMessage> logAgent, int argument)
         {
             return new EventStore();
         }
