@@ -45,7 +45,7 @@ namespace DeviceSettings
             ViewLocator = new CachedViewLocator(s =>
                 s.Contains("DeviceSettings.Infrastructure.Adapters.Presenters")
                     ? s.Replace("DeviceSettings.Infrastructure.Adapters.Presenters", "DeviceSettings.Infrastructure.Details.Views").Replace("Presenter", "View")
-                    : (string?)null
+                    : null
             );
             // Resolved eagerly so binding errors surface during plugin start-up rather than on the
             // first message or document request.
