@@ -89,9 +89,9 @@ namespace DeviceSettings
                 lines.Add($"=== {DateTime.Now} ===");
 
                 // Type from EditorModule.Messages
-                var loType = typeof(OpenComponentFromFileCommand);
-                var loAsm = loType.Assembly;
-                lines.Add($"OpenComponentFromFileCommand assembly: {loAsm.GetName().Name} | {loAsm.Location}");
+                var commandType = typeof(OpenComponentFromFileCommand);
+                var commandAsm = commandType.Assembly;
+                lines.Add($"OpenComponentFromFileCommand assembly: {commandAsm.GetName().Name} | {commandAsm.Location}");
 
                 // Type from FunctionalCollections
                 var flType = typeof(FList<string>);
@@ -99,7 +99,7 @@ namespace DeviceSettings
                 lines.Add($"FList<string> assembly: {flAsm.GetName().Name} | {flAsm.Location}");
 
                 // PropertyInfo.PropertyType
-                var prop = loType.GetProperty("FileNames");
+                var prop = commandType.GetProperty("FileNames");
                 if (prop != null)
                 {
                     lines.Add($"FileNames.PropertyType: {prop.PropertyType.Assembly.GetName().Name} | {prop.PropertyType.Assembly.Location}");
